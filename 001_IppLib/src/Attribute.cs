@@ -23,6 +23,7 @@ namespace IppLib
     [KnownType(typeof(EnumOrientation))]
     [KnownType(typeof(EnumPrintQuality))]
     [KnownType(typeof(EnumPrinterState))]
+    [KnownType(typeof(EnumJobState))]
     [KnownType(typeof(RangeValue))]
     [KnownType(typeof(ResolutionValue))]
     [KnownType(typeof(DateValue))]
@@ -68,7 +69,7 @@ namespace IppLib
         [DataMember]
         public bool IsEnabled { get; set; }
         [DataMember]
-        public ObservableCollection<Attribute> Collection { get { return _collection; } }
+        public ObservableCollection<Attribute> Collection { get { return _collection ?? (_collection = new ObservableCollection<Attribute>()); } }
         protected ObservableCollection<IValue> _values = new ObservableCollection<IValue>();
         private ObservableCollection<Attribute> _collection = new ObservableCollection<Attribute>();
         public Attribute(Valtag tag, string name)
@@ -158,9 +159,7 @@ namespace IppLib
             val.Add((byte)Tag);
             if (Name != null)
             {
-                // The length is the character count, not the UTF-8 byte count, so it matches only
-                // for names whose characters each encode to one byte.
-                val.AddRange(ByteOrder.WriteBytes((ushort)Name.Length));
+                val.AddRange(ByteOrder.WriteBytes((ushort)Encoding.UTF8.GetByteCount(Name)));
                 val.AddRange(Encoding.UTF8.GetBytes(Name));
             }
             else
@@ -231,7 +230,7 @@ namespace IppLib
             val.AddRange(ByteOrder.WriteBytes((ushort)0));
             if (a.Name != null)
             {
-                val.AddRange(ByteOrder.WriteBytes((ushort)a.Name.Length));
+                val.AddRange(ByteOrder.WriteBytes((ushort)Encoding.UTF8.GetByteCount(a.Name)));
                 val.AddRange(Encoding.UTF8.GetBytes(a.Name));
             }
             else

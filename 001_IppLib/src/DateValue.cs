@@ -35,12 +35,11 @@ namespace IppLib
             val.Add((byte)_value.Second);
             // Milliseconds become tenths of a second, for example 750 ms gives 7.
             val.Add((byte)(_value.Millisecond / 100));
-            // The offset is the machine's current one, not one stored with the value. Zero offset
-            // writes '-', and minutes from UTC are always written as zero.
-            TimeSpan ts = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            val.Add((byte)(ts.Hours > 0 ? '+' : '-'));
+            // The value's own offset from UTC: zero for a UTC time, else the local one at that date.
+            TimeSpan ts = TimeZoneInfo.Local.GetUtcOffset(_value);
+            val.Add((byte)(ts >= TimeSpan.Zero ? '+' : '-'));
             val.Add((byte)(Math.Abs(ts.Hours)));
-            val.Add((byte)0);
+            val.Add((byte)(Math.Abs(ts.Minutes)));
             return val;
         }
         public void WriteValue(IndentedTextWriter tw)

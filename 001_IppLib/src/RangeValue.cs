@@ -96,8 +96,8 @@ namespace IppLib
                 if (s.Count() != 3)
                     throw new ArgumentException("Invalid resolution value: \"" + value + "\". Must be in the form of \"nn,nn,dpi|dpcm\"");
                 _value = new Tuple<uint, uint>(Convert.ToUInt32(s[0]), Convert.ToUInt32(s[1]));
-                // _units is left unchanged when nothing matches, so the zero check catches only an
-                // object whose units were never set; text such as "300,300,dpi" parses.
+                // Units that match none are refused; text such as "300,300,dpi" parses.
+                _units = 0;
                 foreach (Enum val in Enum.GetValues(typeof(ResolutionUnits)))
                     if (val.GetText() == s[2].Trim())
                         _units = (ResolutionUnits)val;
