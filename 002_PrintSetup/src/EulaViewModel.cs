@@ -54,9 +54,9 @@ namespace PrintSetup
 
         public void UpdateButtons()
         {
-            // The view calls this only after the OkCmd getter has run through the binding, so
-            // _okCmd is set by then.
-            _okCmd.RaiseCanExecuteChanged();
+            // A radio can be checked before the Next button has bound OkCmd; that button reads
+            // CanExecute when it binds.
+            _okCmd?.RaiseCanExecuteChanged();
         }
 
         private string Loc(string resId) => Resources.ResourceManager.GetString(resId);

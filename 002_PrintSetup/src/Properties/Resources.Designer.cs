@@ -164,6 +164,12 @@ namespace PrintSetup.Properties {
             }
         }
         
+        public static string productNameLong {
+            get {
+                return ResourceManager.GetString("productNameLong", resourceCulture);
+            }
+        }
+        
         public static string primaryDescription {
             get {
                 return ResourceManager.GetString("primaryDescription", resourceCulture);
