@@ -116,11 +116,10 @@ namespace Windows.Storage.Search
 {
     /// <summary>
     /// The files of one folder; ContentsChanged is raised when any of them is created, changed,
-    /// renamed or deleted. A query stays alive, and keeps watching, as long as the process runs.
+    /// renamed or deleted. A query that nothing holds may be collected, and then stops watching.
     /// </summary>
     public class StorageFileQueryResult
     {
-        private static readonly List<StorageFileQueryResult> _live = new List<StorageFileQueryResult>();
         private readonly StorageFolder _folder;
         private readonly FileSystemWatcher _watcher;
         public event EventHandler<object> ContentsChanged;
@@ -133,8 +132,6 @@ namespace Windows.Storage.Search
             _watcher.Renamed += (s, e) => ContentsChanged?.Invoke(this, null);
             _watcher.Deleted += (s, e) => ContentsChanged?.Invoke(this, null);
             _watcher.EnableRaisingEvents = true;
-            lock (_live)
-                _live.Add(this);
         }
         public Task<IReadOnlyList<StorageFile>> GetFilesAsync()
         {

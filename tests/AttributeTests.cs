@@ -132,6 +132,7 @@ public class AttributeTests
     {
         Assert.Equal(Orientations.reverseLandscape.GetText(), new EnumOrientation("Reverse-Landscape").Value);
         Assert.Equal("opAttr", Dlimtag.opAttr.GetText());
+        Assert.Equal("client-error-attributes-not-settable", ((Status)0x0413).GetText());
         Assert.Equal("300,600,dpcm", new ResolutionValue(Tuple.Create(1u, 1u), 3) { Value = "300,600,dpcm" }.Value);
         Assert.Equal("1,10", new RangeValue { Value = "1,10" }.Value);
         Assert.Equal("AQI=", new OctetStrValue(new byte[] { 1, 2 }).Value);

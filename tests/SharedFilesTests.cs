@@ -38,6 +38,8 @@ public class SharedFilesTests
         await SharedFiles.WatchForJobsAsync(calls.Add);
         Assert.True(calls.TryTake(out var first, 0));
         Assert.Equal(saved, first);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
 
         await Task.Delay(1100);
         SharedFiles.SaveMonitor("{\"job\":2}");

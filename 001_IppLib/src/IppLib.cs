@@ -214,10 +214,10 @@ namespace IppLib
         [Description("client-error-document-format-not-supported")] clientErrorDocumentFormatNotSupported = 0x040a,    //  client-error-document-format-not-supported
         [Description("client-error-attributes-or-values-not-supported")] clientErrorAttributesOrValuesNotSupported = 0x040b,    //  client-error-attributes-or-values-not-supported
         /// <summary>
-        /// The codes from 0x040c to 0x040e are not listed, so an unlisted status can still arrive
+        /// The codes from 0x040c to 0x0412 are not listed, so an unlisted status can still arrive
         /// and must be handled as an undefined enum value.
         /// </summary>
-        [Description("client-error-attributes-not-settable")] clientErrorAttributesNotSettable = 0x040f,    //  client-error-attributes-not-settable
+        [Description("client-error-attributes-not-settable")] clientErrorAttributesNotSettable = 0x0413,    //  client-error-attributes-not-settable
         [Description("server-error-internal-error")] serverErrorInternalError = 0x0500,    //  server-error-internal-error
         [Description("server-error-operation-not-supported")] serverErrorOperationNotSupported = 0x0501,    //  server-error-operation-not-supported
         [Description("server-error-service-unavailable")] serverErrorServiceUnavailable = 0x0502,    //  server-error-service-unavailable

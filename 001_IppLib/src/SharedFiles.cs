@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -25,6 +26,10 @@ namespace IppLib
         /// Temp directory for the job monitor file.
         /// </summary>
         const string _jobDirectory = "Job";
+        /// <summary>
+        /// The watched queries, held so that none is collected and stops calling its handler.
+        /// </summary>
+        static readonly List<StorageFileQueryResult> _queryResults = new List<StorageFileQueryResult>();
 
         /// <summary>
         /// Read and return the printer config file.
@@ -111,6 +116,8 @@ namespace IppLib
             // The folder is created if needed so that the query has something to watch before any
             // job has written the monitor file.
             var queryResult = (await ApplicationData.Current.TemporaryFolder.CreateFolderAsync(_jobDirectory, CreationCollisionOption.OpenIfExists)).CreateFileQuery();
+            lock (_queryResults)
+                _queryResults.Add(queryResult);
             // ContentsChanged fires for any change in the folder. The handler filters for the
             // monitor file, and an exception thrown inside this async lambda is not observed by
             // the caller.
