@@ -31,7 +31,7 @@ namespace System.Management.Automation
         public List<ErrorRecord> Error { get; } = new List<ErrorRecord>();
     }
 
-    public class PowerShell
+    public class PowerShell : IDisposable
     {
         private string _command;
         private readonly Dictionary<string, string> _parameters = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -96,6 +96,13 @@ namespace System.Management.Automation
             if (!_parameters.TryGetValue(name, out var value) || string.IsNullOrEmpty(value))
                 throw new ArgumentException("Missing an argument for parameter '" + name + "'.", name);
             return value;
+        }
+
+        /// <summary>
+        /// Commands run in process here, so there is no runspace to release.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         private static bool Installed(string name) => InstalledPrinters.Names.Any(x => string.Equals(x, name, StringComparison.OrdinalIgnoreCase));

@@ -17,7 +17,7 @@ namespace Microsoft.Win32
         public static readonly RegistryKey LocalMachine = new RegistryKey();
     }
 
-    public class RegistryKey
+    public class RegistryKey : IDisposable
     {
         private readonly Dictionary<string, RegistryKey> _subKeys = new Dictionary<string, RegistryKey>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -56,6 +56,13 @@ namespace Microsoft.Win32
         {
             if (!_values.Remove(name))
                 throw new ArgumentException("No value exists with that name.", nameof(name));
+        }
+
+        /// <summary>
+        /// Keys live in memory here, so closing one releases no handle and keeps its values.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

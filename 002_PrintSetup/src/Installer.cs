@@ -50,8 +50,9 @@ namespace PrintSetup
             await Task.Run(() =>
             {
                 // The execution policy is set in a separate pipeline before the real command runs.
-                var ps = PowerShell.Create().AddCommand("Set-ExecutionPolicy").AddParameter("ExecutionPolicy", "remoteSigned").Invoke();
-                var cmd = PowerShell.Create().AddCommand(command);
+                using var ps = PowerShell.Create();
+                ps.AddCommand("Set-ExecutionPolicy").AddParameter("ExecutionPolicy", "remoteSigned").Invoke();
+                using var cmd = PowerShell.Create().AddCommand(command);
                 foreach (var p in parameters)
                 {
                     cmd.AddParameter(p.Key, p.Value);
@@ -70,7 +71,7 @@ namespace PrintSetup
         {
             // Clears every hardware ID mapped to this aumId first, so each aumId keeps only one
             // mapping.
-            RegistryKey current = DeleteAssociations(aumId);
+            using RegistryKey current = DeleteAssociations(aumId);
             // create a new one for the pair
             current.SetValue(hwid, aumId, RegistryValueKind.String);
         }
