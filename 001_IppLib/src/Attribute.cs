@@ -27,7 +27,6 @@ namespace IppLib
     [KnownType(typeof(RangeValue))]
     [KnownType(typeof(ResolutionValue))]
     [KnownType(typeof(DateValue))]
-    [KnownType(typeof(EnumFinishings))]
     [KnownType(typeof(NoValue))]
     [KnownType(typeof(Unknown))]
 

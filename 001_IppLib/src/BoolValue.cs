@@ -41,7 +41,7 @@ namespace IppLib
         {
             get { return _value.ToString(); }
             // Any text other than "true", in any case, becomes false.
-            set { _value = (value.ToLower() == "true" ? true : false); }
+            set { _value = value.ToLower() == "true"; }
         }
     }
 }

@@ -6,8 +6,6 @@ using System.ComponentModel;
 
 // Library to implement IPP
 
-// Dependencies
-
 namespace IppLib
 {
     #region ppd values

@@ -98,10 +98,10 @@ namespace IppLib
             foreach (PrinterTimers val in Enum.GetValues(typeof(PrinterTimers)))
                 tw.WriteLine(val.GetText() + ": " + _timeSpans[(int)val].TotalSeconds.ToString("0.00"));
             tw.WriteLine("csv: " + string.Join(" ", _timeSpans.Select(x => x.TotalSeconds.ToString("0.00"))));
-            // Timer 2 is the interval pages per minute are based on, for example 30 pages in 45 s
-            // gives 40.0. It is skipped when zero to avoid division by zero.
-            if (_timeSpans[2].TotalSeconds != 0)
-                tw.WriteLine((PageCount / _timeSpans[2].TotalSeconds * 60.0).ToString("0.0") + " pages per minute");
+            // The job-complete timer is the interval pages per minute are based on, for example 30
+            // pages in 45 s gives 40.0. It is skipped when zero to avoid division by zero.
+            if (_timeSpans[(int)PrinterTimers.jobComplete].TotalSeconds != 0)
+                tw.WriteLine((PageCount / _timeSpans[(int)PrinterTimers.jobComplete].TotalSeconds * 60.0).ToString("0.0") + " pages per minute");
             if (!string.IsNullOrEmpty(JobState))
                 tw.WriteLine(JobState + ", " + JobStateReasons);
             tw.WriteLine("Completed: " + DateTime.Now.Hour.ToString("D2") + ":" + DateTime.Now.Minute.ToString("D2") + ":" + DateTime.Now.Second.ToString("D2"));

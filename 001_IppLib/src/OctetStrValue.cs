@@ -45,12 +45,12 @@ namespace IppLib
         {
             // Bytes outside printable ASCII (32 to 126) are shown as '?', so binary data prints as
             // readable text.
-            var ba = _value.Select(x => (byte)(x < 32 || x > 126 ? (byte)'?' : x)).ToArray();
+            var ba = _value.Select(x => x < 32 || x > 126 ? (byte)'?' : x).ToArray();
             tw.WriteLine(Encoding.UTF8.GetString(ba));
         }
         public override string ToString()
         {
-            var ba = _value.Select(x => (byte)(x < 32 || x > 126 ? (byte)'?' : x)).ToArray();
+            var ba = _value.Select(x => x < 32 || x > 126 ? (byte)'?' : x).ToArray();
             return Encoding.UTF8.GetString(ba);
         }
     }

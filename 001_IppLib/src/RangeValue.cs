@@ -74,7 +74,7 @@ namespace IppLib
             List<byte> val = base.Serialize();
             // Byte 1 is the low byte of the ushort length written by the base class, so this
             // changes the length from 8 to 9.
-            val[1] = (byte)9;
+            val[1] = 9;
             val.Add((byte)_units);
             return val;
         }

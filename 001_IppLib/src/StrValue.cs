@@ -56,8 +56,7 @@ namespace IppLib
         public void WriteValue(IndentedTextWriter tw)
         {
             // 制御文字を置換する
-            string strval = Regex.Replace(_value, @"\p{C}+", "?");
-            tw.WriteLine(strval);
+            tw.WriteLine(Regex.Replace(_value, @"\p{C}+", "?"));
         }
 
         public override string ToString()
