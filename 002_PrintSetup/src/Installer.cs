@@ -14,7 +14,7 @@ namespace PrintSetup
 {
     class Installer
     {
-        public async Task AddPrinterAsync(IppLib.PrinterObj printer, CancellationToken token)
+        public async Task AddPrinterAsync(PrinterObj printer, CancellationToken token)
         {
             await PowerShellExecAsync("add-printer",
                           token,
