@@ -7,7 +7,7 @@ using Attribute = IppLib.Attribute;
 
 // Builds a print request for the printer named on the command line, shows it as text and as wire
 // bytes, keeps the printer in the shared config and reports the job's diagnostics.
-// Usage: dotnet run --project 001_IppLib/example -- [printer-uri] [first-page,last-page]
+// Usage: dotnet run --project IppLib/example -- [printer-uri] [first-page,last-page]
 var uri = args.Length > 0 ? args[0] : "ipp://printer.local/ipp/print";
 var pages = new RangeValue { Value = args.Length > 1 ? args[1] : "1,3" };
 var bounds = pages.Value.Split(',').Select(int.Parse).ToArray();
